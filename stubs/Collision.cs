@@ -1,0 +1,6 @@
+// Stands in for Unity's Collision.
+namespace UnityEngine;
+
+public class Collision
+{
+}

@@ -1,0 +1,7 @@
+// Stands in for Unity's GUITexture.
+namespace UnityEngine;
+
+public class GUITexture : Component
+{
+    public Texture texture;
+}

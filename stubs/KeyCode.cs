@@ -1,0 +1,7 @@
+// Stands in for Unity's KeyCode.
+namespace UnityEngine;
+
+public enum KeyCode
+{
+    Escape,
+}

@@ -1,0 +1,7 @@
+// Stands in for Unity's RaycastHit.
+namespace UnityEngine;
+
+public struct RaycastHit
+{
+    public Collider collider;
+}

@@ -1,0 +1,6 @@
+// Stands in for Unity's Texture.
+namespace UnityEngine;
+
+public class Texture : Object
+{
+}
