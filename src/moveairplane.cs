@@ -143,6 +143,13 @@ public class moveairplane : MonoBehaviour
         }
     }
 
+    // A crash: the next Update gives the one push of crashforce.
+    public virtual void OnCollisionEnter(Collision collision)
+    {
+        gameover = 1;
+        rigidbody.useGravity = true;
+    }
+
     public virtual void Main()
     {
     }
