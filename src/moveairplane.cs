@@ -109,7 +109,7 @@ public class moveairplane : MonoBehaviour
         }
 
         // Due to the else chain, at most one axis is corrected per frame.
-        if (!(transform.position.x < 900f))
+        if (!(transform.position.x <= 900f))
         {
             var position = transform.position;
             position.x = 0;
@@ -121,7 +121,7 @@ public class moveairplane : MonoBehaviour
             position.x = 900f;
             transform.position = position;
         }
-        else if (!(transform.position.z < 900f))
+        else if (!(transform.position.z <= 900f))
         {
             var position = transform.position;
             position.z = 0;

@@ -188,6 +188,12 @@ public class JobTests
         Do("wait 0.01");
         Assert.Equal(900, Plane.position.x);
         Assert.Equal(1000, Plane.position.y, 0);
+        Do("wait 0.01");
+        Assert.Equal(900, Plane.position.x);
+        moveairplane.speed = 0;
+        Plane.position = new Vector3(0, 500, -950);
+        Do("wait 0.01", "wait 0.01");
+        Assert.Equal(900, Plane.position.z);
     }
 
     [Fact]
