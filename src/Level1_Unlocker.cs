@@ -12,7 +12,7 @@ public class Level1_Unlocker : MonoBehaviour
     /// </summary>
     public virtual void OnTriggerEnter(Collider other)
     {
-        if (((Component) other).tag == "EndFinish")
+        if (other.tag == "EndFinish")
         {
             // MenuLevelLock unlocks level two when SavedLevel1 holds exactly 1.
             PlayerPrefs.SetInt("SavedLevel1", 1);

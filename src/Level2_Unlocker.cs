@@ -12,7 +12,7 @@ public class Level2_Unlocker : MonoBehaviour
     /// </summary>
     public virtual void OnTriggerEnter(Collider other)
     {
-        if (((Component) other).tag == "EndFinish")
+        if (other.tag == "EndFinish")
         {
             // MenuLevelLock unlocks level three when SavedLevel2 holds exactly 2.
             PlayerPrefs.SetInt("SavedLevel2", 2);

@@ -12,7 +12,7 @@ public class Level3_Unlocker : MonoBehaviour
     /// </summary>
     public virtual void OnTriggerEnter(Collider other)
     {
-        if (((Component) other).tag == "EndFinish")
+        if (other.tag == "EndFinish")
         {
             // MenuLevelLock unlocks level four when SavedLevel3 holds exactly 3.
             PlayerPrefs.SetInt("SavedLevel3", 3);

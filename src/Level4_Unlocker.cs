@@ -12,7 +12,7 @@ public class Level4_Unlocker : MonoBehaviour
     /// </summary>
     public virtual void OnTriggerEnter(Collider other)
     {
-        if (((Component) other).tag == "EndFinish")
+        if (other.tag == "EndFinish")
         {
             // MenuLevelLockX unlocks FreeMode when SavedLevel4 holds exactly 4.
             PlayerPrefs.SetInt("SavedLevel4", 4);

@@ -8,7 +8,7 @@ public class SmoothFollow : MonoBehaviour
     public virtual void LateUpdate()
     {
         // Does nothing until a target is assigned.
-        if (!(bool)target) return;
+        if (!target) return;
         var wantedRotationAngle = target.eulerAngles.y;
         var wantedHeight = target.position.y + height;
         var currentRotationAngle = transform.eulerAngles.y;
