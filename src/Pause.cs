@@ -7,14 +7,13 @@ public class Pause : MonoBehaviour
 {
     public virtual void Update()
     {
-        var isOn = true;
         // Escape flips the pause state on key release. A timeScale of 0 freezes time-scaled motion
         // and Invoke timers, and 1 resumes them.
         if (Input.GetKeyUp(KeyCode.Escape))
         {
-            if (pause == isOn) pause = false;
+            if (pause) pause = false;
             else pause = true;
-            if (pause == isOn)
+            if (pause)
             {
                 Time.timeScale = 0;
                 pauseGUI.active = true;
